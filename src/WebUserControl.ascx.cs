@@ -65,7 +65,7 @@ public partial class WebUserControl : System.Web.UI.UserControl
         // Both parts are HTML-encoded because the label renders raw markup; only the line break
         // between them is literal.
         newLabel.Text = HttpUtility.HtmlEncode(Convert.ToString(name[i])) + ":<br />" + HttpUtility.HtmlEncode(Convert.ToString(comment[i]));
-        newLabel.ID = "Comment";
+        newLabel.ID = "Comment" + i;
         PlaceHolderArea.Controls.Add(newLabel);
     }
 
