@@ -38,7 +38,7 @@ comment() {
 }
 comment Ann 'first & one'; check comment 'Ann:<br />first &amp; one</span>'
 comment Bob second; check "second comment" 'Ann:<br />first &amp; one</span><span id="ctl00_MainContent_Comments_Comment1">Bob:<br />second</span>'
-[ $(grep -o 'id="ctl00_MainContent_Comments_Comment[0-9]*"' <<<"$p" | sort -u | wc -l) = 3 ] && ((passed++)) || { ((failed++)); echo "FAIL: comment ids not distinct"; }
+if [ $(grep -o 'id="ctl00_MainContent_Comments_Comment[0-9]*"' <<<"$p" | sort -u | wc -l) = 3 ]; then ((passed++)); else ((failed++)); echo "FAIL: comment ids not distinct"; fi
 comment '' ''
 if grep -q ':<br />' <<<"$p"; then ((failed++)); echo "FAIL: empty comment posted"; else ((passed++)); fi
 
