@@ -12,22 +12,22 @@ public partial class SiteMaster : System.Web.UI.MasterPage
     {
         if (Session["Style"] != null)
         {
-            HtmlLink hyper = FindControl("CurrentStyleSheet") as HtmlLink;
+            HtmlLink currentStyleSheet = FindControl("CurrentStyleSheet") as HtmlLink;
             // Any stored value other than the three names leaves the stylesheet and menu
             // unchanged.
             if (Session["Style"].ToString() == "Original")
             {
-                hyper.Href = "~/App_Themes/Original/Site.css";
+                currentStyleSheet.Href = "~/App_Themes/Original/Site.css";
                 SkinMenu.Items.FindByText("Original").Selected = true;
             }
             else if (Session["Style"].ToString() == "Professional")
             {
-                hyper.Href = "~/App_Themes/Professional/Professional.css";
+                currentStyleSheet.Href = "~/App_Themes/Professional/Professional.css";
                 SkinMenu.Items.FindByText("Professional").Selected = true;
             }
             else if (Session["Style"].ToString() == "Colorful")
             {
-                hyper.Href = "~/App_Themes/Colorful/Colorful.css";
+                currentStyleSheet.Href = "~/App_Themes/Colorful/Colorful.css";
                 SkinMenu.Items.FindByText("Colorful").Selected = true;
             }
         }
