@@ -47,7 +47,7 @@ public partial class SiteMaster : System.Web.UI.MasterPage
     {
         // The stored object is the selected ListItem; Page_Init compares its ToString(), which
         // returns the item's text, against the style names.
-        Session["Style"] = (SkinMenu.SelectedItem);
+        Session["Style"] = SkinMenu.SelectedItem;
         // Transferring re-runs the page so Page_Init applies the new stylesheet on this request.
         Server.Transfer(Request.Path);
     }
